@@ -6,7 +6,7 @@ namespace UnityEngine
 {
 	public struct Vector3 { public float x, y, z; public static readonly Vector3 zero; }
 	public struct Quaternion { }
-	public enum RigidbodyConstraints { None, FreezePosition, FreezeRotation }
+	[System.Flags] public enum RigidbodyConstraints { None, FreezePosition, FreezeRotation }
 	public enum TouchPhase { Began, Stationary }
 	public struct Touch { public Vector3 position; public TouchPhase phase; }
 	public class Collider { }
@@ -47,7 +47,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(IEnumerator routine) { if (routine.MoveNext()) routines.Add(routine); }
 
-		// The host's call each frame: waits count down, and those over run on.
+		// The host's call each frame: waits count down; those over run on.
 		public static void Advance(float seconds)
 		{
 			foreach (var routine in routines.ToArray())

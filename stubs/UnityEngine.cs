@@ -18,7 +18,6 @@ namespace UnityEngine
 	{
 		public Transform transform = new();
 		public bool active = true;
-		public GameObject gameObject => this;
 		public Rigidbody rigidbody => transform.rigidbody;
 	}
 
